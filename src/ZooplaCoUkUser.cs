@@ -1,0 +1,20 @@
+namespace Obsalin
+{
+    public class ZooplaCoUkUser
+    {
+
+        private ZooplaCoUkUserData cb;
+
+        public ZooplaCoUkUserData data
+        {
+            get
+            {
+                return cb;
+            }
+            set
+            {
+                cb = value;
+            }
+        }
+    }
+}
