@@ -1,4 +1,3 @@
-using Obsalin.Shared;
 
 
 namespace Obsalin

@@ -1,0 +1,9 @@
+namespace Obsalin
+{
+    /// <summary>
+    /// Represents a lead collected for an app.
+    /// </summary>
+    public class Lead
+    {
+    }
+}

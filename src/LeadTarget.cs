@@ -1,0 +1,9 @@
+namespace Obsalin
+{
+    /// <summary>
+    /// Represents a target to collect leads from.
+    /// </summary>
+    public class LeadTarget
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Obsalin
+{
+    /// <summary>
+    /// Holds the data of a site user.
+    /// </summary>
+    public class ZooplaCoUkUserData
+    {
+    }
+}
