@@ -10,8 +10,9 @@ if (args.Length < 2)
 
 var settings = new AppSettings();
 var session = new AppSession(args[0], args[1], settings);
+var count = args.Length > 2 ? int.Parse(args[2]) : 0;
 var results = new List<Lead>();
-for (int i = 0; i < (args.Length > 2 ? int.Parse(args[2]) : 0); i++)
+for (int i = 0; i < count; i++)
 {
     results.Add(new Lead());
 }
