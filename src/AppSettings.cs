@@ -4,149 +4,149 @@ namespace Obsalin
 {
     public class AppSettings
     {
-        private string bo;
-        private string bp;
-        private string bq;
-        private string br;
-        private bool bs;
-        private int bt;
-        private int bu;
-        private int bv;
-        private int bw;
-        private int bx;
-        private int bz;
-        private string ca;
+        private string phoneFormat;
+        private string filterPhoneInitial;
+        private string username;
+        private string password;
+        private bool isSaveOnlyHasPhone;
+        private int intervalListMin;
+        private int intervalListMax;
+        private int intervalNextPageMin;
+        private int intervalNextPageMax;
+        private int intervalDetailMin;
+        private int intervalDetailMax;
+        private string filterUrls;
 
         public string PhoneFormat
         {
             get
             {
-                return bo;
+                return phoneFormat;
             }
             set
             {
-                bo = value;
+                phoneFormat = value;
             }
         }
         public string FilterPhoneInitial
         {
             get
             {
-                return bp;
+                return filterPhoneInitial;
             }
             set
             {
-                bp = value;
+                filterPhoneInitial = value;
             }
         }
         public string Username
         {
             get
             {
-                return bq;
+                return username;
             }
             set
             {
-                bq = value;
+                username = value;
             }
         }
         public string Password
         {
             get
             {
-                return br;
+                return password;
             }
             set
             {
-                br = value;
+                password = value;
             }
         }
         public bool IsSaveOnlyHasPhone
         {
             get
             {
-                return bs;
+                return isSaveOnlyHasPhone;
             }
             set
             {
-                bs = value;
+                isSaveOnlyHasPhone = value;
             }
         }
         public int IntervalListMin
         {
             get
             {
-                return bt;
+                return intervalListMin;
             }
             set
             {
-                bt = value;
+                intervalListMin = value;
             }
         }
         public int IntervalListMax
         {
             get
             {
-                return bu;
+                return intervalListMax;
             }
             set
             {
-                bu = value;
+                intervalListMax = value;
             }
         }
         public int IntervalNextPageMin
         {
             get
             {
-                return bv;
+                return intervalNextPageMin;
             }
             set
             {
-                bv = value;
+                intervalNextPageMin = value;
             }
         }
         public int IntervalNextPageMax
         {
             get
             {
-                return bw;
+                return intervalNextPageMax;
             }
             set
             {
-                bw = value;
+                intervalNextPageMax = value;
             }
         }
         public int IntervalDetailMin
         {
             get
             {
-                return bx;
+                return intervalDetailMin;
             }
             set
             {
-                bx = value;
+                intervalDetailMin = value;
             }
         }
         public int IntervalDetailMax
         {
             get
             {
-                return bz;
+                return intervalDetailMax;
             }
             set
             {
-                bz = value;
+                intervalDetailMax = value;
             }
         }
         public string FilterUrls
         {
             get
             {
-                return ca;
+                return filterUrls;
             }
             set
             {
-                ca = value;
+                filterUrls = value;
             }
         }
 
