@@ -3,17 +3,17 @@ namespace Obsalin
     public class ZooplaCoUkUser
     {
 
-        private ZooplaCoUkUserData cb;
+        private ZooplaCoUkUserData userData;
 
         public ZooplaCoUkUserData data
         {
             get
             {
-                return cb;
+                return userData;
             }
             set
             {
-                cb = value;
+                userData = value;
             }
         }
     }
