@@ -1,5 +1,3 @@
-
-
 namespace Obsalin
 {
     public class AppSettings
